@@ -412,6 +412,32 @@ namespace GalvaTro {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
 
+        /// <summary>
+        /// Withdraws every recorded subscription at the component and releases the connection
+        /// point, so that the next add runs Init again.
+        /// </summary>
+        public void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (
+                    ; (index < count); 
+                    index = (index + 1)) {
+                        IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose() {
             this.Finalize();
             // Cleanup has already run through Finalize, so the finalizer is suppressed to keep it
