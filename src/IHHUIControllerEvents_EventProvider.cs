@@ -21,10 +21,9 @@ namespace GalvaTro {
         /// means there is no live connection point, and the list is null or fresh along with it.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface id of the event interface whose connection point is requested from the
             // container.
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {
                         210,
                         227,
                         232,
@@ -41,8 +40,7 @@ namespace GalvaTro {
                         126,
                         225,
                         44});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
   
