@@ -95,7 +95,7 @@ namespace GalvaTro {
                         // whose delegate equals the handler is removed, so a handler added twice
                         // needs two removes.
                         if (((helper.m_destroyed_1Delegate != null) 
-                                    && (helper.m_destroyed_1Delegate.Equals(handler) == true))) {
+                                    && (helper.m_destroyed_1Delegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             // The cookie saved at Advise time is the only handle the component
                             // accepts for withdrawing this particular sink.
@@ -159,7 +159,7 @@ namespace GalvaTro {
                     index = (index + 1)) {
                         IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_objectNameChangedDelegate != null) 
-                                    && (helper.m_objectNameChangedDelegate.Equals(handler) == true))) {
+                                    && (helper.m_objectNameChangedDelegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if ((count > 1)) {
@@ -215,7 +215,7 @@ namespace GalvaTro {
                     index = (index + 1)) {
                         IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_sigNotifyPPTStateChangeDelegate != null) 
-                                    && (helper.m_sigNotifyPPTStateChangeDelegate.Equals(handler) == true))) {
+                                    && (helper.m_sigNotifyPPTStateChangeDelegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if ((count > 1)) {
@@ -270,7 +270,7 @@ namespace GalvaTro {
                     index = (index + 1)) {
                         IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_signalPPTChangeModeDelegate != null) 
-                                    && (helper.m_signalPPTChangeModeDelegate.Equals(handler) == true))) {
+                                    && (helper.m_signalPPTChangeModeDelegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if ((count > 1)) {
@@ -326,7 +326,7 @@ namespace GalvaTro {
                     index = (index + 1)) {
                         IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_signalPPTPageInfoChangedDelegate != null) 
-                                    && (helper.m_signalPPTPageInfoChangedDelegate.Equals(handler) == true))) {
+                                    && (helper.m_signalPPTPageInfoChangedDelegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if ((count > 1)) {
@@ -382,7 +382,7 @@ namespace GalvaTro {
                     index = (index + 1)) {
                         IHHUIControllerEvents_SinkHelper helper = ((IHHUIControllerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_signalNotityCenterModuleChangedDelegate != null) 
-                                    && (helper.m_signalNotityCenterModuleChangedDelegate.Equals(handler) == true))) {
+                                    && (helper.m_signalNotityCenterModuleChangedDelegate.Equals(handler)))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if ((count > 1)) {
