@@ -57,11 +57,9 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
                 // Every subscription gets its own sink and its own Advise call, so the component
                 // holds one connection per handler, not one per provider.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_destroyed_1Delegate = handler;
                 // The helper is recorded only after Advise has returned a cookie. If Advise
                 // throws, nothing is stored and the list stays in step with the component's
@@ -134,9 +132,7 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_objectNameChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -189,9 +185,7 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_sigNotifyPPTStateChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -244,9 +238,7 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_signalPPTChangeModeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -300,9 +292,7 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_signalPPTPageInfoChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -356,9 +346,7 @@ namespace GalvaTro {
                     this.Init();
                 }
                 IHHUIControllerEvents_SinkHelper helper = new IHHUIControllerEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_signalNotityCenterModuleChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
